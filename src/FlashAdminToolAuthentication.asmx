@@ -1,0 +1,1 @@
+<%@ WebService Class="ZALRIMEX.FlashAdminTool.AuthenticationWebService.FlashAdminToolAuthentication" %>
