@@ -60,7 +60,7 @@ namespace ZALRIMEX.FlashAdminTool.AuthenticationWebService
 			for(int i = 0; i < userNames.Length; i++)
 			{
 				//Return the User's Producer Id encrypted in TripleDes if they are Authenticated
-				if( userNames[i].Equals( userNameToAuthenticate ) && passwords[i].Equals( passwordToAuthenticate ) )   
+				if( userNames[i].Equals( userNameToAuthenticate ) && passwords.Length > i && passwords[i].Equals( passwordToAuthenticate ) )   
 				{
 					if(producerIds.Length > i)
 						return Product.EncryptTripleDES(producerIds[i]);
